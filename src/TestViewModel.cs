@@ -63,8 +63,7 @@ namespace SyncFusionTestBench
 			var handler = PropertyChanged;
 			if (handler != null)
 			{
-				var arg = new PropertyChangedEventArgs(Membername);
-				handler(this, arg);
+				handler(this, new PropertyChangedEventArgs(Membername));
 			}
 		}
 	}
